@@ -1,0 +1,42 @@
+using System;
+using System.Windows;
+using Infragistics.Controls.Menus;
+using Microsoft.WebAnalytics;
+using Microsoft.WebAnalytics.Contracts;
+using Microsoft.WebAnalytics.Data;
+using System.ComponentModel.Composition;
+using Microsoft.WebAnalytics.Behaviors;
+namespace Infragistics.Silverlight.XamTree.v10._2.TrackHandler
+{
+    [TrackerAttribute(typeof(Infragistics.Controls.Menus.XamTree))]
+	public class HandleXamTree : ITrackHandler
+	{
+        [Import("Log")]
+        public Action<AnalyticsEvent> Log { get; set; }
+
+        public void Track(FrameworkElement associatedObject, AnalyticsEvent analyticsEvent, EventArgs eventArgs)
+        {
+            var tree = associatedObject as XamTree;
+            // Stays empty for any other event name, so the event is still logged, just with no
+            // action value.
+            string actionValue = string.Empty;
+            switch (analyticsEvent.Name)
+            {
+                case "ItemExpansionChanged":
+                    var evArgs = eventArgs as ExpansionChangedEventArgs;
+                    // Header is inserted unescaped, so a caption containing a quote breaks the
+                    // JSON; IsExpanded prints as True or False.
+                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ItemExpansionChanged\",\"Item\":\"{0}\",\"IsExpanded\":\"{1}\"}}", ((XamTreeItem)evArgs.SourceItem).Header, evArgs.IsExpanded);
+                    break;
+                case "ActiveItemChanged":
+                    // Reads the tree's current active item rather than the event args, so the
+                    // logged caption is the newly active node.
+                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ActiveItemChanged\",\"Item\":\"{0}\"}}", ((XamTreeItem)tree.ActiveItem).Header);
+                    break;
+            }
+            analyticsEvent.ActionValue = actionValue;
+            // Log is supplied by the MEF import; it is null until composition runs.
+            Log(analyticsEvent);
+        }
+	}
+}
