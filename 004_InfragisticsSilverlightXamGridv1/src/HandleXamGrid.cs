@@ -10,7 +10,7 @@ using Microsoft.WebAnalytics;
 
 namespace Infragistics.Silverlight.XamGrid.v10._2.TrackHandler
 {
-    [Tracker(typeof(XamGrid))]
+    [Tracker(typeof(Infragistics.Controls.Grids.XamGrid))]
     public class HandleXamGrid : ITrackHandler
     {
         /// <summary>
@@ -22,7 +22,7 @@ namespace Infragistics.Silverlight.XamGrid.v10._2.TrackHandler
 
         public void Track(FrameworkElement associatedObject, AnalyticsEvent analyticsEvent, EventArgs eventArgs)
         {
-            XamGrid grid = associatedObject as XamGrid;
+            var grid = associatedObject as Infragistics.Controls.Grids.XamGrid;
 
             switch (analyticsEvent.Name)
             {

@@ -3,9 +3,7 @@ using System.Windows;
 using Infragistics.Controls.Menus;
 using Microsoft.WebAnalytics;
 using Microsoft.WebAnalytics.Contracts;
-using Microsoft.WebAnalytics.Data;
 using System.ComponentModel.Composition;
-using Microsoft.WebAnalytics.Behaviors;
 namespace Infragistics.Silverlight.XamTree.v10._2.TrackHandler
 {
     [TrackerAttribute(typeof(Infragistics.Controls.Menus.XamTree))]
@@ -16,7 +14,7 @@ namespace Infragistics.Silverlight.XamTree.v10._2.TrackHandler
 
         public void Track(FrameworkElement associatedObject, AnalyticsEvent analyticsEvent, EventArgs eventArgs)
         {
-            var tree = associatedObject as XamTree;
+            var tree = associatedObject as Infragistics.Controls.Menus.XamTree;
             // Stays empty for any other event name, so the event is still logged, just with no
             // action value.
             string actionValue = string.Empty;
