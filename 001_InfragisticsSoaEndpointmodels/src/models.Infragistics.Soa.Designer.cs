@@ -7,7 +7,7 @@ namespace Infragistics.Soa.Endpoint.models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public class ServiceAnalyticsEntities : global::System.Data.Objects.ObjectContext {
+    public class ServiceAnalyticsEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
         #region Constructors
     
         /// <summary>
@@ -29,7 +29,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// Initialize a new ServiceAnalyticsEntities object.
         /// </summary>
-        public ServiceAnalyticsEntities(global::System.Data.EntityClient.EntityConnection connection) : 
+        public ServiceAnalyticsEntities(global::System.Data.Entity.Core.EntityClient.EntityConnection connection) : 
                 base(connection, "ServiceAnalyticsEntities") {
             this.ContextOptions.LazyLoadingEnabled = true;
         }
@@ -41,7 +41,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<QueryParam> QueryParams {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<QueryParam> QueryParams {
             get {
                 if ((this._QueryParams == null)) {
                     this._QueryParams = base.CreateObjectSet<QueryParam>("QueryParams");
@@ -49,12 +49,12 @@ namespace Infragistics.Soa.Endpoint.models {
                 return this._QueryParams;
             }
         }
-        private global::System.Data.Objects.ObjectSet<QueryParam> _QueryParams;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<QueryParam> _QueryParams;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ParsedReport> ParsedReports {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ParsedReport> ParsedReports {
             get {
                 if ((this._ParsedReports == null)) {
                     this._ParsedReports = base.CreateObjectSet<ParsedReport>("ParsedReports");
@@ -62,12 +62,12 @@ namespace Infragistics.Soa.Endpoint.models {
                 return this._ParsedReports;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ParsedReport> _ParsedReports;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ParsedReport> _ParsedReports;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<RawReport> RawReports {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<RawReport> RawReports {
             get {
                 if ((this._RawReports == null)) {
                     this._RawReports = base.CreateObjectSet<RawReport>("RawReports");
@@ -75,12 +75,12 @@ namespace Infragistics.Soa.Endpoint.models {
                 return this._RawReports;
             }
         }
-        private global::System.Data.Objects.ObjectSet<RawReport> _RawReports;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<RawReport> _RawReports;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<vCounter> vCounters {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<vCounter> vCounters {
             get {
                 if ((this._vCounters == null)) {
                     this._vCounters = base.CreateObjectSet<vCounter>("vCounters");
@@ -88,7 +88,7 @@ namespace Infragistics.Soa.Endpoint.models {
                 return this._vCounters;
             }
         }
-        private global::System.Data.Objects.ObjectSet<vCounter> _vCounters;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<vCounter> _vCounters;
 
         #endregion
 
@@ -133,10 +133,10 @@ namespace Infragistics.Soa.Endpoint.models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="ParsedReport")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="ParsedReport")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ParsedReport : global::System.Data.Objects.DataClasses.EntityObject {
+    public class ParsedReport : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
     
         /// <summary>
@@ -164,7 +164,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int hit_id {
             get {
@@ -173,7 +173,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._hit_id != value)) {
                     this.ReportPropertyChanging("hit_id");
-                    this._hit_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._hit_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("hit_id");
                 }
             }
@@ -183,7 +183,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int r_id {
             get {
@@ -191,7 +191,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("r_id");
-                this._r_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._r_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("r_id");
             }
         }
@@ -200,7 +200,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string p_id {
             get {
@@ -208,7 +208,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("p_id");
-                this._p_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._p_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("p_id");
             }
         }
@@ -217,7 +217,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string p_value {
             get {
@@ -225,7 +225,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("p_value");
-                this._p_value = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._p_value = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("p_value");
             }
         }
@@ -234,7 +234,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime hit_time {
             get {
@@ -242,7 +242,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("hit_time");
-                this._hit_time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._hit_time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("hit_time");
             }
         }
@@ -251,7 +251,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> record_time {
             get {
@@ -259,7 +259,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("record_time");
-                this._record_time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._record_time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("record_time");
             }
         }
@@ -274,14 +274,14 @@ namespace Infragistics.Soa.Endpoint.models {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ServiceAnalyticsModel", "FK_ParsedReports_RawReports", "RawReport")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ServiceAnalyticsModel", "FK_ParsedReports_RawReports", "RawReport")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public RawReport RawReport {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport").Value = value;
             }
         }
         /// <summary>
@@ -289,13 +289,13 @@ namespace Infragistics.Soa.Endpoint.models {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<RawReport> RawReportReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<RawReport> RawReportReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RawReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "RawReport", value);
                 }
             }
         }
@@ -307,10 +307,10 @@ namespace Infragistics.Soa.Endpoint.models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="QueryParam")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="QueryParam")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class QueryParam : global::System.Data.Objects.DataClasses.EntityObject {
+    public class QueryParam : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
     
         /// <summary>
@@ -332,7 +332,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string p_id {
             get {
@@ -341,7 +341,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._p_id != value)) {
                     this.ReportPropertyChanging("p_id");
-                    this._p_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._p_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("p_id");
                 }
             }
@@ -351,7 +351,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string title {
             get {
@@ -359,7 +359,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("title");
-                this._title = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._title = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("title");
             }
         }
@@ -368,7 +368,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string long_description {
             get {
@@ -376,7 +376,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("long_description");
-                this._long_description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._long_description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("long_description");
             }
         }
@@ -389,10 +389,10 @@ namespace Infragistics.Soa.Endpoint.models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="RawReport")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="RawReport")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class RawReport : global::System.Data.Objects.DataClasses.EntityObject {
+    public class RawReport : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
     
         /// <summary>
@@ -414,7 +414,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int r_id {
             get {
@@ -423,7 +423,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._r_id != value)) {
                     this.ReportPropertyChanging("r_id");
-                    this._r_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._r_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("r_id");
                 }
             }
@@ -433,7 +433,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string qString {
             get {
@@ -441,7 +441,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("qString");
-                this._qString = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._qString = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("qString");
             }
         }
@@ -450,7 +450,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string user_id {
             get {
@@ -458,7 +458,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("user_id");
-                this._user_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._user_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("user_id");
             }
         }
@@ -467,7 +467,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string session_id {
             get {
@@ -475,7 +475,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("session_id");
-                this._session_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._session_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("session_id");
             }
         }
@@ -490,15 +490,15 @@ namespace Infragistics.Soa.Endpoint.models {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ServiceAnalyticsModel", "FK_ParsedReports_RawReports", "ParsedReport")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ServiceAnalyticsModel", "FK_ParsedReports_RawReports", "ParsedReport")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ParsedReport> ParsedReports {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ParsedReport> ParsedReports {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ParsedReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "ParsedReport");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ParsedReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "ParsedReport");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ParsedReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "ParsedReport", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ParsedReport>("ServiceAnalyticsModel.FK_ParsedReports_RawReports", "ParsedReport", value);
                 }
             }
         }
@@ -510,10 +510,10 @@ namespace Infragistics.Soa.Endpoint.models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="vCounter")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ServiceAnalyticsModel", Name="vCounter")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class vCounter : global::System.Data.Objects.DataClasses.EntityObject {
+    public class vCounter : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
     
         /// <summary>
@@ -537,7 +537,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int r_id {
             get {
@@ -546,7 +546,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._r_id != value)) {
                     this.ReportPropertyChanging("r_id");
-                    this._r_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._r_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("r_id");
                 }
             }
@@ -556,7 +556,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string p_id {
             get {
@@ -565,7 +565,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._p_id != value)) {
                     this.ReportPropertyChanging("p_id");
-                    this._p_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._p_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("p_id");
                 }
             }
@@ -575,7 +575,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ParamValue {
             get {
@@ -584,7 +584,7 @@ namespace Infragistics.Soa.Endpoint.models {
             set {
                 if ((this._ParamValue != value)) {
                     this.ReportPropertyChanging("ParamValue");
-                    this._ParamValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._ParamValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("ParamValue");
                 }
             }
@@ -594,7 +594,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EventName {
             get {
@@ -602,7 +602,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("EventName");
-                this._EventName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._EventName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("EventName");
             }
         }
@@ -611,7 +611,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EventValue {
             get {
@@ -619,7 +619,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("EventValue");
-                this._EventValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._EventValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("EventValue");
             }
         }
@@ -628,7 +628,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SpecificEventValue {
             get {
@@ -636,7 +636,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("SpecificEventValue");
-                this._SpecificEventValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SpecificEventValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SpecificEventValue");
             }
         }
@@ -645,7 +645,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> EventTime {
             get {
@@ -653,7 +653,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("EventTime");
-                this._EventTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._EventTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("EventTime");
             }
         }
@@ -662,7 +662,7 @@ namespace Infragistics.Soa.Endpoint.models {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string NavUri {
             get {
@@ -670,7 +670,7 @@ namespace Infragistics.Soa.Endpoint.models {
             }
             set {
                 this.ReportPropertyChanging("NavUri");
-                this._NavUri = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._NavUri = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("NavUri");
             }
         }
