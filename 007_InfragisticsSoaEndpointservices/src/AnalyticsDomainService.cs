@@ -203,7 +203,7 @@ namespace Infragistics.Soa.Endpoint.services
 
                 var chartData = from c in ObjectContext.vCounters
                                 where c.p_id == pID && c.ParamValue == paramValue &&
-                                c.EventTime.Value >= fromDt && c.EventTime.Value <= toDt && (string.IsNullOrEmpty(c.SpecificEventValue) || c.SpecificEventValue.Equals(specificEventValue))
+                                c.EventTime.Value >= fromDt && c.EventTime.Value <= toDt && c.SpecificEventValue == specificEventValue
                                 orderby c.EventTime
                                 group c by new { c.ParamValue, c.EventTime } into grp
                                 select new ChartPoint()

@@ -116,17 +116,18 @@ namespace Endpoint.Tests
         }
 
         [Fact]
-        public void GetChartDataForDateKeepsEmptySpecificValuesForN()
+        public void GetChartDataForDateMatchesSpecificValueExactlyForN()
         {
             Add(Counter(1, "n", "Home", Day1, specific: "x"), Counter(2, "n", "Home", Day1, specific: ""),
                 Counter(3, "n", "Home", Day1, specific: "y"), Counter(4, "n", "Home", Day2, specific: null),
                 Counter(5, "n", "Home", Day3.AddSeconds(1), specific: "x"), Counter(6, "rs", "poll1", Day3),
-                Counter(7, "rs", "poll1", Day1.AddSeconds(-1)));
+                Counter(7, "rs", "poll1", Day1.AddSeconds(-1)), Counter(8, "n", "Home", Day2, specific: "x"),
+                Counter(9, "n", "Home", Day2, specific: "x"));
 
             using (var service = new AnalyticsDomainService())
             {
                 var home = service.GetChartDataForDate("n", "Home", "x", Day1, Day3).ToList();
-                Assert.Equal(new DateTime?[] { Day1, Day2 }, home.Select(p => p.EventTime));
+                Assert.Equal(new DateTime?[] { Day2, Day1 }, home.Select(p => p.EventTime));
                 Assert.Equal(new[] { 2, 1 }, home.Select(p => p.HitCount));
 
                 var poll = Assert.Single(service.GetChartDataForDate("rs", "poll1", null, Day1, Day3));
