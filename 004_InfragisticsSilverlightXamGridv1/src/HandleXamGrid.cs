@@ -95,10 +95,10 @@ namespace Infragistics.Silverlight.XamGrid.v10._2.TrackHandler
 
                     foreach (RowsFilter item in filterArgs.RowFiltersCollection)
                     {
-                        // Only the first condition of each filter row is reported, and a row with
-                        // no conditions is written as a single space.
+                        // Only the first condition of each filter row is reported, its value escaped
+                        // for the JSON string, and a row with no conditions is written as a single space.
                         string Operator = item.Conditions.Count > 0 ? ((ComparisonCondition)item.Conditions[0]).Operator.ToString() : string.Empty;
-                        string filterValue = item.Conditions.Count > 0 ? ((ComparisonCondition)item.Conditions[0]).FilterValue.ToString() : string.Empty;
+                        string filterValue = item.Conditions.Count > 0 ? ((ComparisonCondition)item.Conditions[0]).FilterValue.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") : string.Empty;
 
                         filterBuilder.AppendFormat("\"{0}\":\"{1} {2}\",", item.FieldName, Operator, filterValue);
 

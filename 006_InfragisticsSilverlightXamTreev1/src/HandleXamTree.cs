@@ -22,19 +22,24 @@ namespace Infragistics.Silverlight.XamTree.v10._2.TrackHandler
             {
                 case "ItemExpansionChanged":
                     var evArgs = eventArgs as ExpansionChangedEventArgs;
-                    // Header is inserted unescaped, so a caption containing a quote breaks the
-                    // JSON; IsExpanded prints as True or False.
-                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ItemExpansionChanged\",\"Item\":\"{0}\",\"IsExpanded\":\"{1}\"}}", ((XamTreeItem)evArgs.SourceItem).Header, evArgs.IsExpanded);
+                    // Header is escaped for the JSON string; IsExpanded prints as True or False.
+                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ItemExpansionChanged\",\"Item\":\"{0}\",\"IsExpanded\":\"{1}\"}}", JsonText(((XamTreeItem)evArgs.SourceItem).Header), evArgs.IsExpanded);
                     break;
                 case "ActiveItemChanged":
                     // Reads the tree's current active item rather than the event args, so the
-                    // logged caption is the newly active node.
-                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ActiveItemChanged\",\"Item\":\"{0}\"}}", ((XamTreeItem)tree.ActiveItem).Header);
+                    // logged caption is the newly active node, empty when no node is active.
+                    var activeItem = tree.ActiveItem as XamTreeItem;
+                    actionValue = string.Format("{{\"Control\":\"XamTree\",\"Event\":\"ActiveItemChanged\",\"Item\":\"{0}\"}}", JsonText(activeItem != null ? activeItem.Header : null));
                     break;
             }
             analyticsEvent.ActionValue = actionValue;
             // Log is supplied by the MEF import; it is null until composition runs.
             Log(analyticsEvent);
+        }
+
+        private static string JsonText(object value)
+        {
+            return Convert.ToString(value).Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 	}
 }

@@ -95,6 +95,10 @@ namespace TrackHandlers.Tests
                 Track(handler, tree, "ItemExpansionChanged", new ExpansionChangedEventArgs { SourceItem = expanded, IsExpanded = false }));
             Assert.Equal("{\"Control\":\"XamTree\",\"Event\":\"ActiveItemChanged\",\"Item\":\"Sunset\"}",
                 Track(handler, tree, "ActiveItemChanged", EventArgs.Empty));
+
+            tree.ActiveItem = null;
+            Assert.Equal("{\"Control\":\"XamTree\",\"Event\":\"ActiveItemChanged\",\"Item\":\"\"}",
+                Track(handler, tree, "ActiveItemChanged", EventArgs.Empty));
         }
 
         [Fact]
