@@ -24,10 +24,8 @@ namespace Infragistics.Silverlight.XamMenu.v10._2.TrackHandler
 
 				// Braces are doubled so string.Format emits literal JSON braces; header and tag go
 				// in unescaped, so a quote in either yields invalid JSON.
-				var actionValue = string.Format("{{\"Control\":\"XamMenu\",\"Event\":\"ItemClicked\",\"Item\":\"{0}\",\"Tag\":\"{1}\"}}",
+				analyticsEvent.ActionValue = string.Format("{{\"Control\":\"XamMenu\",\"Event\":\"ItemClicked\",\"Item\":\"{0}\",\"Tag\":\"{1}\"}}",
 									  args.Item.Header, args.Item.Tag);
-
-				analyticsEvent.ActionValue = actionValue;
 			}
 
 			// Every event is logged, including ones that are not item clicks.
